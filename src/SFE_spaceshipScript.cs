@@ -74,7 +74,7 @@ public class SFE_spaceshipScript : MonoBehaviour {
 			GameObject.Find("AudioManager").SendMessage("Play", "Thruster");
 		}
 		if (Input.GetKey(KeyCode.JoystickButton11)){ //Down
-			speed.y -= 0.1f; thrust = new Vector3(-speed.y,0,0);
+			speed.y -= 0.1f; thrust = new Vector3(speed.y,0,0);
 			GameObject.Find("AudioManager").SendMessage("Play", "Thruster");
 		}
 		if (Input.GetKey(KeyCode.JoystickButton6)){ //Forward
@@ -82,7 +82,7 @@ public class SFE_spaceshipScript : MonoBehaviour {
 			GameObject.Find("AudioManager").SendMessage("Play", "Thruster");
 		}
 		if (Input.GetKey(KeyCode.JoystickButton7)){ //Backward
-			speed.x -= 0.1f; thrust = new Vector3(0,0,-speed.x);
+			speed.x -= 0.1f; thrust = new Vector3(0,0,speed.x);
 			GameObject.Find("AudioManager").SendMessage("Play", "Thruster");
 		}
 		if (Input.GetKey(KeyCode.JoystickButton13)){ //AfterBurner
