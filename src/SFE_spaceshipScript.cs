@@ -37,7 +37,7 @@ public class SFE_spaceshipScript : MonoBehaviour {
 	}
 	
 	public virtual void  Update (){
-		if (Input.GetKey(KeyCode.JoystickButton9)) Application.LoadLevel (Application.loadedLevel);
+		if (Input.GetKeyDown(KeyCode.JoystickButton9)) Application.LoadLevel (Application.loadedLevel);
 		
 		//Brake and stop. Sound for engine also.
 		if (Input.GetKeyDown("b") || Input.GetKey(KeyCode.JoystickButton1)){
@@ -70,19 +70,19 @@ public class SFE_spaceshipScript : MonoBehaviour {
 		if (Input.GetKey(KeyCode.JoystickButton10)){ //Up
 			// Each thrust key replaces the whole thrust vector, so only the last key handled this
 			// frame pushes; forward or backward overrides up or down.
-			speed.y += 0.1f; thrust = new Vector3(speed.y,0,0);
+			speed.y += 0.1f; thrust = new Vector3(0,speed.y,0);
 			GameObject.Find("AudioManager").SendMessage("Play", "Thruster");
 		}
 		if (Input.GetKey(KeyCode.JoystickButton11)){ //Down
-			speed.y -= 0.1f; thrust = new Vector3(speed.y,0,0);
+			speed.y -= 0.1f; thrust = new Vector3(0,speed.y,0);
 			GameObject.Find("AudioManager").SendMessage("Play", "Thruster");
 		}
 		if (Input.GetKey(KeyCode.JoystickButton6)){ //Forward
-			speed.x += 0.1f; thrust = new Vector3(0,0,speed.x);
+			speed.x = System.Math.Min(speed.x + 0.1f, afterburnerOn ? maxSpeedAfterburner : maxSpeed); thrust = new Vector3(0,0,speed.x);
 			GameObject.Find("AudioManager").SendMessage("Play", "Thruster");
 		}
 		if (Input.GetKey(KeyCode.JoystickButton7)){ //Backward
-			speed.x -= 0.1f; thrust = new Vector3(0,0,speed.x);
+			speed.x = System.Math.Max(speed.x - 0.1f, -maxSpeed); thrust = new Vector3(0,0,speed.x);
 			GameObject.Find("AudioManager").SendMessage("Play", "Thruster");
 		}
 		if (Input.GetKey(KeyCode.JoystickButton13)){ //AfterBurner

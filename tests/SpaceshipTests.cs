@@ -6,7 +6,7 @@ using Xunit;
 public class SpaceshipTests {
 	SFE_spaceshipScript ship = Program.Scene();
 	string Frame (params object[] keys){
-		StringWriter output = new StringWriter{ NewLine = " " };
+		StringWriter output = new StringWriter{NewLine = " "};
 		Console.SetOut(output);
 		Input.Frame(Array.ConvertAll(keys, key => (key is int ? "JoystickButton" : "") + key));
 		ship.Update();
@@ -16,10 +16,10 @@ public class SpaceshipTests {
 	public void Flying (){
 		ship.speed.x = 1; ship.Start();
 		Assert.Equal("(0, 0, 1)(0, 0, 1)", Frame());
-		Assert.Equal("Play Thruster (0, 0, 1.1)(0, 0, 2)", Frame(6));
-		Assert.Equal("Play Thruster (0, 0, 1)(0, 0, 3.1)", Frame(7));
-		Assert.Equal("Play Thruster (-0.1, 0, 0)(0, 0, 4.1)", Frame(11));
-		Assert.Equal("Play Thruster (0, 0, 0)(-0.1, 0, 4.1)", Frame(10));
+		Assert.Equal("Play Thruster (0, 0, 0.5)(0, 0, 2)", Frame(6));
+		Assert.Equal("Play Thruster (0, 0, 0.4)(0, 0, 2.5)", Frame(7));
+		Assert.Equal("Play Thruster (0, -0.1, 0)(0, 0, 2.9)", Frame(11));
+		Assert.Equal("Play Thruster (0, 0, 0)(0, -0.1, 2.9)", Frame(10));
 		Assert.Equal("Play Afterburner (0, 0, 1)(0, 0, 0)", Frame(13));
 		Assert.Equal("(0, 0, 1)(0, 0, 1)", Frame(13));
 		Assert.Equal("Stop Play EngineStop (0, 0, 0)(0, 0, 0)", Frame(1));
