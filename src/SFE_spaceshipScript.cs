@@ -32,7 +32,7 @@ public class SFE_spaceshipScript : MonoBehaviour {
 	public virtual void  StopEngine (){
 		rigidbody.velocity = Vector3.zero;
 	    rigidbody.angularVelocity = Vector3.zero;
-	    thrust = new Vector3(0,0,0);
+	    thrust = Vector3.zero;
 	    rigidbody.Sleep();
 	}
 	
