@@ -1,6 +1,5 @@
 using UnityEngine;
 
-[System.Serializable]
 public class SFE_spaceshipScript : MonoBehaviour {
 	public GameObject myTarget;
 	public GameObject controllerLayoutUI;
@@ -97,8 +96,5 @@ public class SFE_spaceshipScript : MonoBehaviour {
 				afterburnerOn = true;
 			}
 		}
-	}
-	
-	public virtual void  Main (){
 	}
 }
